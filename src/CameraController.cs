@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class CameraController : MonoBehaviour
 {
+    public float speed;
+    private float velX;
+
     /// <summary>
     /// Moves by speed per frame with no deltaTime, so pan rate depends on frame rate; input is
     /// negated.

@@ -1,8 +1,15 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public partial class ElevatorMovementController : MonoBehaviour
 {
     public float delay = 1f;
+    public float speed;
+    public List<float> waypoints = new List<float>();
+    private bool moving;
+    private float lastMove;
+    private Vector3 destination;
+    private Vector3 oldPos;
 
     private void Update()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class SimpleShipMovementController : MonoBehaviour
 {
+    public Vector3 direction;
+    public float speed;
+
     private void Update()
     {
         // Drift is per frame, not per second, since speed is not scaled by deltaTime.

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class ThreePartTurret : MonoBehaviour
 {
+    public Transform Base;
+    public Transform Gun;
 
     private void Update()
     {

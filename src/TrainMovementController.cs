@@ -1,8 +1,16 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public partial class TrainMovementController : MonoBehaviour
 {
     public float delay = 1f;
+    public float speed;
+    public List<float> waypoints = new List<float>();
+    public List<Transform> segments = new List<Transform>();
+    private bool moving;
+    private float lastMove;
+    private Vector3 destination;
+    private Vector3 oldPos;
 
     private void Update()
     {
