@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class CameraController : MonoBehaviour
+public class CameraController : MonoBehaviour
 {
     public float speed;
     private float velX;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class SimpleShipMovementController : MonoBehaviour
+public class SimpleShipMovementController : MonoBehaviour
 {
     public Vector3 direction;
     public float speed;

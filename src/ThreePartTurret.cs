@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ThreePartTurret : MonoBehaviour
+public class ThreePartTurret : MonoBehaviour
 {
     public Transform Base;
     public Transform Gun;

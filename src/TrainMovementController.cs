@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class TrainMovementController : MonoBehaviour
+public class TrainMovementController : MonoBehaviour
 {
     public float delay = 1f;
     public float speed;
