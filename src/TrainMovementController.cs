@@ -17,15 +17,15 @@ public class TrainMovementController : MonoBehaviour
         // A new stop is chosen only once delay seconds have passed since the last arrival.
         if (!moving && (Time.time > (lastMove + delay)))
         {
-            float nextH=transform.position.x;
+            float nextX=transform.position.x;
             // Rerolls until x differs from the current x; if every waypoint equals it, this loops
             // forever.
-            while (nextH == transform.position.x)
+            while (nextX == transform.position.x)
             {
-                nextH = waypoints[Random.Range(0, waypoints.Count)];
+                nextX = waypoints[Random.Range(0, waypoints.Count)];
             }
 
-            destination = new Vector3(nextH, transform.position.y, transform.position.z);
+            destination = new Vector3(nextX, transform.position.y, transform.position.z);
             oldPos = transform.position;
             moving = true;
         }
